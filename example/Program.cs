@@ -134,9 +134,9 @@ foreach (bool server in new[] { true, false })
 {
 	Pausem pausem = Scenes.LoadNetwork(server);
 	string end = server ? "1" : "0";
-	string Network() => $"Lookmulti {((Lookmulti)GameObject.FindWithTag($"Player{end}m(Clone)").GetComponent(typeof(Lookmulti))).enabled}, " +
+	string Views() => $"Lookmulti {((Lookmulti)GameObject.FindWithTag($"Player{end}m(Clone)").GetComponent(typeof(Lookmulti))).enabled}, " +
 		$"maincamera{end} at {GameObject.FindWithTag("maincamera" + end).transform.localPosition}, player turned {GameObject.FindWithTag($"Player{end}m(Clone)").transform.localRotation.eulerAngles}, Male0{end} layer {GameObject.FindWithTag("Male0" + end).layer}";
-	Console.WriteLine($"10 network camera on the {(server ? "server" : "client")}: {Network()}");
+	Console.WriteLine($"10 network camera on the {(server ? "server" : "client")}: {Views()}");
 	Scenes.Tap(Scenes.Centre(pausem.guiTexture));
-	Console.WriteLine($"  tap: {Network()}");
+	Console.WriteLine($"  tap: {Views()}");
 }
