@@ -33,10 +33,10 @@ public abstract class GameTest
 		return charge;
 	}
 
-	// The ball comes into the racket's reach and trigger with the press held, for one frame.
-	protected static void Hit(Charge1 charge)
+	// The ball comes into the racket's reach and trigger, the press held or let go, for one frame.
+	protected static void Hit(Charge1 charge, bool pressed = true)
 	{
-		Joystick1.pressed = true;
+		Joystick1.pressed = pressed;
 		charge.ball.transform.position = charge.transform.position + new Vector3(-0.5f, 0.5f, 0);
 		charge.OnTriggerEnter(charge.ball.GetComponent<Collider>());
 		Scenes.Frames(1);

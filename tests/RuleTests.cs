@@ -64,11 +64,8 @@ public class Charge1Tests : GameTest
 		Joystick1.thePower = EnergyBar.valuer = 40;
 		Joystick1.pressed = true;
 		Scenes.Frames(1);
-		Joystick1.pressed = !swipe;
 		Joystick1.swipeangle = new Vector2(-1, 0);
-		charge.ball.transform.position = charge.transform.position + new Vector3(-0.5f, 0.5f, 0);
-		charge.OnTriggerEnter(charge.ball.GetComponent<Collider>());
-		Scenes.Frames(1);
+		Hit(charge, !swipe);
 		Assert.True(charge.tirato);
 		Assert.Equal(swipe ? 3 : 0, AI.posizionerimbalzo.x, 3);
 		Assert.Equal(left, Joystick1.thePower);
