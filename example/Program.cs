@@ -98,8 +98,7 @@ Joystick1.thePower = EnergyBar.valuer = 40;
 Scenes.Frames(1);
 Joystick1.pressed = false;
 Joystick1.swipeangle = new Vector2(-0.5f, 1);
-ball.transform.position = charge.transform.position + new Vector3(-0.5f, 0.5f, 0);
-charge.OnTriggerEnter(ball.GetComponent<Collider>());
+Scenes.Reach(charge);
 Scenes.Frames(1);
 Console.WriteLine($"  swiped: launched at {ball.rigidbody.velocity}, AI told {AI.posizionerimbalzo}, lands at {Scenes.Landing(charge.spawnTarget.position, ball.rigidbody.velocity, 0, out flight)} after {flight:F2} s, power left {Joystick1.thePower} bar {EnergyBar.valuer}");
 

@@ -149,6 +149,13 @@ public static class Scenes
 		}
 	}
 
+	// The ball comes into the player's reach and the racket's trigger.
+	public static void Reach(Charge1 charge)
+	{
+		charge.ball.transform.position = charge.transform.position + new Vector3(-0.5f, 0.5f, 0);
+		charge.OnTriggerEnter(charge.ball.GetComponent<Collider>());
+	}
+
 	// A touch that ends at the point, in one frame.
 	public static void Tap(Vector2 at)
 	{

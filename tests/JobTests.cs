@@ -37,8 +37,7 @@ public abstract class GameTest
 	protected static void Hit(Charge1 charge, bool pressed = true)
 	{
 		Joystick1.pressed = pressed;
-		charge.ball.transform.position = charge.transform.position + new Vector3(-0.5f, 0.5f, 0);
-		charge.OnTriggerEnter(charge.ball.GetComponent<Collider>());
+		Scenes.Reach(charge);
 		Scenes.Frames(1);
 	}
 
