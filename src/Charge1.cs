@@ -235,9 +235,9 @@ public class Charge1 : MonoBehaviour
 		}
 		
 		// The hit fires only when the ball is at most 0.3 behind the player in z and within 1.3
-		// units. Velocity is zeroed first so the new launch velocity replaces, not adds to, the
-		// old one.
-		if (!Onar.sy && inTrigger == true && tiro == true) if (myTransform.position.z - ball.transform.position.z <= 0.3f && distanzapalla<=1.3f) {
+		// units, and once a shot: tirato holds it until wait() ends. Velocity is zeroed first so the
+		// new launch velocity replaces, not adds to, the old one.
+		if (!Onar.sy && inTrigger == true && tiro == true && !tirato) if (myTransform.position.z - ball.transform.position.z <= 0.3f && distanzapalla<=1.3f) {
 			Time.timeScale=1;
 			ball.rigidbody.velocity = Vector3.zero;
 			startingVelocity = GetTrajectoryVelocitytirojoypad(
@@ -260,7 +260,7 @@ public class Charge1 : MonoBehaviour
 			Servizio0.lancio = false;
 			StartCoroutine(wait());}
 		
-		if (Onar.sy == true && inTrigger == true && tiro == true) if (myTransform.position.z - ball.transform.position.z <= 0.3f && distanzapalla<=1.3f) {
+		if (Onar.sy == true && inTrigger == true && tiro == true && !tirato) if (myTransform.position.z - ball.transform.position.z <= 0.3f && distanzapalla<=1.3f) {
 			ball.rigidbody.velocity = Vector3.zero;
 			if (Joystick1.pressed == true) 
 			{

@@ -177,9 +177,14 @@ public class JobTests : GameTest
 		Assert.True(Interact.colpita1);
 		Assert.False(Interact.colpita0 || Servizio0.lancio);
 
+		// The ball, now flying, is still in reach for the next frame: the hit does not fire again.
+		charge.ball.rigidbody.velocity += Physics.gravity * Time.fixedDeltaTime;
+		Vector3 flying = charge.ball.rigidbody.velocity;
 		charge.GetComponent<Servizio>().enabled = true;
 		charge.GetComponent<FirstPersonControl>().enabled = false;
-		Scenes.Frames(28);
+		Scenes.Frames(1);
+		Assert.Equal(flying, charge.ball.rigidbody.velocity);
+		Scenes.Frames(27);
 		Assert.False(charge.GetComponent<CharacterController>().enabled);
 		Assert.False(charge.GetComponent<FirstPersonControl>().enabled);
 		Scenes.Frames(3);
