@@ -46,13 +46,11 @@ public class Pause
 	/// </summary>
 	public virtual void Changecameraview () {
 		
-		bool cambiato = true;
-		
 		if (PlayerPrefs.GetInt ("Camera") == 0) {
 			((Look)GameObject.FindWithTag("Player1").GetComponent(typeof(Look))).enabled = true;
 			// While the Servizio component is enabled the view aims at the "InS" object, otherwise
 			// it follows the ball.
-			if (((Servizio)GameObject.FindWithTag("Player1").GetComponent(typeof(Servizio))).enabled == cambiato)
+			if (((Servizio)GameObject.FindWithTag("Player1").GetComponent(typeof(Servizio))).enabled)
 				Look.target = GameObject.FindWithTag("InS");
 			else
 				Look.target = GameObject.FindWithTag("Ball");
@@ -89,7 +87,7 @@ public class Pause
 		}
 		if (PlayerPrefs.GetInt ("Camera") == 1) {
 			((Look)(GameObject.FindWithTag("Player1").GetComponent(typeof(Look)))).enabled = true;
-			if (((Servizio)GameObject.FindWithTag("Player1").GetComponent(typeof(Servizio))).enabled == cambiato)
+			if (((Servizio)GameObject.FindWithTag("Player1").GetComponent(typeof(Servizio))).enabled)
 				Look.target = GameObject.FindWithTag("InS");
 			else
 				Look.target = GameObject.FindWithTag("Ball");

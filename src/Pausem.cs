@@ -25,15 +25,13 @@ public class Pausem
 	
 	public virtual void Update () {
 		
-		bool cambiato = true;
-		
 		// Each touch that ends on the button flips the view once, so two touches ending in the
 		// same frame cancel out.
 		if (Input.touchCount > 0) {
 			for (int i = 0; i < Input.touchCount; i++) {
 				Touch touch = Input.GetTouch(i);
 				if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position)) {
-					if (cameraview == cambiato)
+					if (cameraview)
 						cameraview = false;
 					else
 						cameraview = true;
@@ -46,11 +44,9 @@ public class Pausem
 	
 	public virtual void Changecameraview () {
 		
-		bool cambiato = true;
-		
 		// Close view: Lookmulti tracks and the player's model parts go to layer 1, as in the close
 		// view of Pause.
-		if (cameraview == cambiato) {
+		if (cameraview) {
 			
 			if (Network.isServer)
 			{

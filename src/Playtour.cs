@@ -23,12 +23,10 @@ public class Playtour
 	
 	public virtual void Update () {
 		
-		bool attivato = true;
-		
 		select();
 		// Taps count only once the menu is at least half opaque and enabled, so a fade in progress
 		// cannot be restarted.
-		if (GameObject.Find("Tour").guiTexture.color.a >= 0.5f && ((GUITexture)GameObject.Find("Tour").guiTexture).enabled == attivato && Input.touchCount > 0)
+		if (GameObject.Find("Tour").guiTexture.color.a >= 0.5f && ((GUITexture)GameObject.Find("Tour").guiTexture).enabled && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++) {
 				Touch touch = Input.GetTouch(i);
@@ -41,11 +39,9 @@ public class Playtour
 	
 	public virtual void select () {
 		
-		bool attivato = true;
-		
 		// Zeroes this button's blue channel as a pressed tint, then lowers alpha at 0.5 per
 		// second; from 0.5 that takes about one second.
-		if (fadingin == attivato) {
+		if (fadingin) {
 			
 			int color1 = 0;
 			Color colorb1 = guiTexture.color;
@@ -89,7 +85,7 @@ public class Playtour
 		
 		// Restores the blue tint and re-enables three buttons, leaving Arrow1pl hidden, then
 		// raises alpha at 0.5 per second up to 0.5.
-		if (fadingout == attivato) {
+		if (fadingout) {
 			
 			float b = 0.5f;
 			Color colorb2 = guiTexture.color;
