@@ -358,7 +358,7 @@ public class Charge1 : MonoBehaviour
 		GetComponent<FirstPersonControl>().enabled = true;
 	}
 
-	public virtual Vector3 GetTrajectoryVelocitytirojoypad (object startingPosition, object targetPosition, object lob, object gravity)
+	public virtual Vector3 GetTrajectoryVelocitytirojoypad (Vector3 startingPosition, Vector3 targetPosition, float lob, Vector3 gravity)
 	{
 		float t = Time.fixedDeltaTime;
 		// Step count for the flight: the bracket is the flight time in seconds, so with thePower
@@ -382,7 +382,6 @@ public class Charge1 : MonoBehaviour
 		// Depth of the bounce point: power pushes it by thePower/50 - thePower/20, volleys add
 		// volley*thePower/15, and strength and racquet power subtract directly.
 		Vector3 pos1 = new Vector3(tmpX1, tmpY1, obiettivotiro.position.z+volley*(Joystick1.thePower/15)-strengthmod-racpowmod-(-(Joystick1.thePower/50))-Joystick1.thePower/20);
-		Vector3 s = (Vector3) startingPosition;
 		// The expected bounce and the hitter's position are handed to AI before the ball flies, so
 		// the opponent reacts to the intended target, not to the scatter-free aim.
 		AI.posizionerimbalzo=pos1;
@@ -390,7 +389,7 @@ public class Charge1 : MonoBehaviour
 		// Launch velocity for a ball that reaches pos1 after nn fixed steps under gravity g,
 		// assuming per-step integration (hence the (nn*nn+nn)/2 term instead of the continuous
 		// nn*nn/2). Dividing by t below turns the per-step displacement into units per second.
-		Vector3 v0 = (s + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
+		Vector3 v0 = (startingPosition + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
 		// The grunt plays only on hard shots (power 60 or more). The else binds to the inner if,
 		// so with no saved "Player" key the male grunt plays.
 		if (Joystick1.thePower>=60) if (PlayerPrefs.HasKey("Player")) {
@@ -402,7 +401,7 @@ public class Charge1 : MonoBehaviour
 		return v0;
 	}
 
-	public virtual Vector3 GetTrajectoryVelocitytiroswipe (object startingPosition, object targetPosition, object lob, object gravity)
+	public virtual Vector3 GetTrajectoryVelocitytiroswipe (Vector3 startingPosition, Vector3 targetPosition, float lob, Vector3 gravity)
 	{
 		float t = Time.fixedDeltaTime;
 		float n = Mathf.Ceil(((1.1f-Joystick1.thePower/250+1.4f-volley-strengthmod/20-racpowmod/20-1f)/5+0.8f) / t);
@@ -413,10 +412,9 @@ public class Charge1 : MonoBehaviour
 		float tmpX1 = obiettivotiro.position.x + -Joystick1.swipeangle.x*(3+UnityEngine.Random.Range(-1.5f+accuracymod+racaccmod,1.5f-accuracymod-racaccmod)*1.6f);
 		float tmpY1 = obiettivotiro.position.y;
 		Vector3 pos1 = new Vector3(tmpX1, tmpY1, obiettivotiro.position.z+volley*(Joystick1.thePower/15)-strengthmod-racpowmod-(-(Joystick1.thePower/50))-Joystick1.thePower/20);
-		Vector3 s = (Vector3) startingPosition;
 		AI.posizionerimbalzo=pos1;
 		AI.posizionepl1=transform.position;
-		Vector3 v0 = (s + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
+		Vector3 v0 = (startingPosition + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
 		if (Joystick1.thePower>=60) if (PlayerPrefs.HasKey("Player")) {
 			if (PlayerPrefs.GetInt("Player") == 1) grunt.Play();
 			if (PlayerPrefs.GetInt("Player") == 2) gruntfem.Play();
@@ -426,7 +424,7 @@ public class Charge1 : MonoBehaviour
 		return v0;
 	}
 
-	public virtual Vector3 GetTrajectoryVelocityserviziojoypad (object startingPosition, object targetPosition, object lob, object gravity)
+	public virtual Vector3 GetTrajectoryVelocityserviziojoypad (Vector3 startingPosition, Vector3 targetPosition, float lob, Vector3 gravity)
 	{
 		float t = Time.fixedDeltaTime;
 		// Serves use a fixed 0.6 s flight scaled by u = 1.2, so serve speed does not depend on the
@@ -439,15 +437,14 @@ public class Charge1 : MonoBehaviour
 		float tmpX1 = obiettivoservizio.position.x + UnityEngine.Random.Range(-1.5f+accuracymod+racaccmod,1.5f-accuracymod-racaccmod) + -JoystickCircle.outputXY.x*2.5f;
 		float tmpY1 = obiettivoservizio.position.y;
 		Vector3 pos1 = new Vector3(tmpX1, tmpY1, obiettivoservizio.position.z-strengthmod-racpowmod-2);
-		Vector3 s = (Vector3) startingPosition;
 		AI.posizionerimbalzo=pos1;
 		AI.posizionepl1=transform.position;
-		Vector3 v0 = (s + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
+		Vector3 v0 = (startingPosition + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
 		v0 /= t;
 		return v0;
 	}
 
-	public virtual Vector3 GetTrajectoryVelocityservizioswipe (object startingPosition, object targetPosition, object lob, object gravity)
+	public virtual Vector3 GetTrajectoryVelocityservizioswipe (Vector3 startingPosition, Vector3 targetPosition, float lob, Vector3 gravity)
 	{
 		float t = Time.fixedDeltaTime;
 		float n = Mathf.Ceil((0.6f) / t);
@@ -458,10 +455,9 @@ public class Charge1 : MonoBehaviour
 		float tmpX1 = obiettivoservizio.position.x + UnityEngine.Random.Range(-1.5f+accuracymod+racaccmod,1.5f-accuracymod-racaccmod) + -Joystick1.swipeangle.x*2.5f;
 		float tmpY1 = obiettivoservizio.position.y;
 		Vector3 pos1 = new Vector3(tmpX1, tmpY1, obiettivoservizio.position.z-strengthmod-racpowmod-2);
-		Vector3 s = (Vector3) startingPosition;
 		AI.posizionerimbalzo=pos1;
 		AI.posizionepl1=transform.position;
-		Vector3 v0 = (s + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
+		Vector3 v0 = (startingPosition + (nn * nn + nn) * temp1 / 2f - pos1) * -1f / nn;
 		v0 /= t;
 		return v0;
 	}

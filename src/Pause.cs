@@ -86,7 +86,7 @@ public class Pause
 				changemale();
 		}
 		if (PlayerPrefs.GetInt ("Camera") == 1) {
-			((Look)(GameObject.FindWithTag("Player1").GetComponent(typeof(Look)))).enabled = true;
+			((Look)GameObject.FindWithTag("Player1").GetComponent(typeof(Look))).enabled = true;
 			if (((Servizio)GameObject.FindWithTag("Player1").GetComponent(typeof(Servizio))).enabled)
 				Look.target = GameObject.FindWithTag("InS");
 			else
@@ -118,7 +118,7 @@ public class Pause
 				changemale();
 		}
 			if (PlayerPrefs.GetInt ("Camera") == 2) {
-			((Look)(GameObject.FindWithTag("Player1").GetComponent(typeof(Look)))).enabled = false;
+			((Look)GameObject.FindWithTag("Player1").GetComponent(typeof(Look))).enabled = false;
 			GameObject.FindWithTag("Player1").transform.localRotation = Quaternion.Euler(0, 180, 0);
 			GameObject.FindWithTag("MainCamera").transform.localPosition = new Vector3(0, 2, -4.3f);
 			GameObject.FindWithTag("MainCamera").transform.localRotation = Quaternion.Euler(14, 0, 0);

@@ -26,7 +26,7 @@ public class Playtour
 		select();
 		// Taps count only once the menu is at least half opaque and enabled, so a fade in progress
 		// cannot be restarted.
-		if (GameObject.Find("Tour").guiTexture.color.a >= 0.5f && ((GUITexture)GameObject.Find("Tour").guiTexture).enabled && Input.touchCount > 0)
+		if (GameObject.Find("Tour").guiTexture.color.a >= 0.5f && GameObject.Find("Tour").guiTexture.enabled && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++) {
 				Touch touch = Input.GetTouch(i);
@@ -75,10 +75,10 @@ public class Playtour
 			// When Tour's alpha reaches 0 all four buttons are disabled and the fade stops; Tour's
 			// alpha decides for all of them.
 			if (GameObject.Find("Tour").guiTexture.color.a <= 0) {
-				((GUITexture)GameObject.Find("Tour").guiTexture).enabled = false;
-				((GUITexture)GameObject.Find("Exhibition").guiTexture).enabled = false;
-				((GUITexture)GameObject.Find("Game").guiTexture).enabled = false;
-				((GUITexture)GameObject.Find("Arrow1pl").guiTexture).enabled = false;
+				GameObject.Find("Tour").guiTexture.enabled = false;
+				GameObject.Find("Exhibition").guiTexture.enabled = false;
+				GameObject.Find("Game").guiTexture.enabled = false;
+				GameObject.Find("Arrow1pl").guiTexture.enabled = false;
 				fadingin = false;
 			}
 		}
@@ -92,9 +92,9 @@ public class Playtour
 			colorb2.b = b;
 			guiTexture.color = colorb2;
 			
-			((GUITexture)GameObject.Find("Tour").guiTexture).enabled = true;
-			((GUITexture)GameObject.Find("Exhibition").guiTexture).enabled = true;
-			((GUITexture)GameObject.Find("Game").guiTexture).enabled = true;
+			GameObject.Find("Tour").guiTexture.enabled = true;
+			GameObject.Find("Exhibition").guiTexture.enabled = true;
+			GameObject.Find("Game").guiTexture.enabled = true;
 			
 			float c1 = GameObject.Find("Tour").guiTexture.color.a;
 			c1 += Time.deltaTime/2;
