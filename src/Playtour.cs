@@ -43,34 +43,25 @@ public class Playtour
 		// second; from 0.5 that takes about one second.
 		if (fadingin) {
 			
-			int color1 = 0;
-			Color colorb1 = guiTexture.color;
-			colorb1.b = color1;
-			guiTexture.color = colorb1;
+			Color tint = guiTexture.color;
+			tint.b = 0;
+			guiTexture.color = tint;
 			
-			float a1 = GameObject.Find("Tour").guiTexture.color.a;
-			a1 -= Time.deltaTime/2;
-			Color color37 = GameObject.Find("Tour").guiTexture.color;
-			color37.a = a1;
-			GameObject.Find("Tour").guiTexture.color = color37;
+			Color tour = GameObject.Find("Tour").guiTexture.color;
+			tour.a -= Time.deltaTime/2;
+			GameObject.Find("Tour").guiTexture.color = tour;
 			
-			float a2 = GameObject.Find("Exhibition").guiTexture.color.a;
-			a2 -= Time.deltaTime/2;
-			Color color38 = GameObject.Find("Exhibition").guiTexture.color;
-			color38.a = a2;
-			GameObject.Find("Exhibition").guiTexture.color = color38;
+			Color exhibition = GameObject.Find("Exhibition").guiTexture.color;
+			exhibition.a -= Time.deltaTime/2;
+			GameObject.Find("Exhibition").guiTexture.color = exhibition;
 			
-			float a3 = GameObject.Find("Game").guiTexture.color.a;
-			a3 -= Time.deltaTime/2;
-			Color color39 = GameObject.Find("Game").guiTexture.color;
-			color39.a = a3;
-			GameObject.Find("Game").guiTexture.color = color39;
+			Color game = GameObject.Find("Game").guiTexture.color;
+			game.a -= Time.deltaTime/2;
+			GameObject.Find("Game").guiTexture.color = game;
 			
-			float a4 = GameObject.Find("Arrow1pl").guiTexture.color.a;
-			a4 -= Time.deltaTime/2;
-			Color color40 = GameObject.Find("Arrow1pl").guiTexture.color;
-			color40.a = a4;
-			GameObject.Find("Arrow1pl").guiTexture.color = color40;
+			Color arrow1pl = GameObject.Find("Arrow1pl").guiTexture.color;
+			arrow1pl.a -= Time.deltaTime/2;
+			GameObject.Find("Arrow1pl").guiTexture.color = arrow1pl;
 			
 			// When Tour's alpha reaches 0 all four buttons are disabled and the fade stops; Tour's
 			// alpha decides for all of them.
@@ -87,32 +78,25 @@ public class Playtour
 		// raises alpha at 0.5 per second up to 0.5.
 		if (fadingout) {
 			
-			float b = 0.5f;
-			Color colorb2 = guiTexture.color;
-			colorb2.b = b;
-			guiTexture.color = colorb2;
+			Color tint = guiTexture.color;
+			tint.b = 0.5f;
+			guiTexture.color = tint;
 			
 			GameObject.Find("Tour").guiTexture.enabled = true;
 			GameObject.Find("Exhibition").guiTexture.enabled = true;
 			GameObject.Find("Game").guiTexture.enabled = true;
 			
-			float c1 = GameObject.Find("Tour").guiTexture.color.a;
-			c1 += Time.deltaTime/2;
-			Color color41 = GameObject.Find("Tour").guiTexture.color;
-			color41.a = c1;
-			GameObject.Find("Tour").guiTexture.color = color41;
+			Color tour = GameObject.Find("Tour").guiTexture.color;
+			tour.a += Time.deltaTime/2;
+			GameObject.Find("Tour").guiTexture.color = tour;
 			
-			float c2 = GameObject.Find("Exhibition").guiTexture.color.a;
-			c2 += Time.deltaTime/2;
-			Color color42 = GameObject.Find("Exhibition").guiTexture.color;
-			color42.a = c2;
-			GameObject.Find("Exhibition").guiTexture.color = color42;
+			Color exhibition = GameObject.Find("Exhibition").guiTexture.color;
+			exhibition.a += Time.deltaTime/2;
+			GameObject.Find("Exhibition").guiTexture.color = exhibition;
 			
-			float c3 = GameObject.Find("Game").guiTexture.color.a;
-			c3 += Time.deltaTime/2;
-			Color color43 = GameObject.Find("Game").guiTexture.color;
-			color43.a = c3;
-			GameObject.Find("Game").guiTexture.color = color43;
+			Color game = GameObject.Find("Game").guiTexture.color;
+			game.a += Time.deltaTime/2;
+			GameObject.Find("Game").guiTexture.color = game;
 			
 			if (GameObject.Find("Tour").guiTexture.color.a >= 0.5f)
 				fadingout = false;
