@@ -211,23 +211,15 @@ public class Charge1 : MonoBehaviour
 		// of the gap per frame. The controller is disabled so it does not fight the direct
 		// position writes.
 		if (forehand == true) {character.enabled=false;
-			float interpolated7 = Mathf.Lerp (myTransform.position.x, posizionerimbalzo.x+(posizionerimbalzo.x-posizionepl0.x)/3+3, Time.deltaTime * 0.5f);
-			Vector3 temp7 = myTransform.position;
-			temp7.x = interpolated7;
-			myTransform.position = temp7;
-			float interpolated7z = Mathf.Lerp (myTransform.position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
-			Vector3 temp7z = myTransform.position;
-			temp7z.z = interpolated7z;
-			myTransform.position = temp7z;}
+			Vector3 position = myTransform.position;
+			position.x = Mathf.Lerp (position.x, posizionerimbalzo.x+(posizionerimbalzo.x-posizionepl0.x)/3+3, Time.deltaTime * 0.5f);
+			position.z = Mathf.Lerp (position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
+			myTransform.position = position;}
 		if (backhand == true) {character.enabled=false;
-			float interpolated8 = Mathf.Lerp (myTransform.position.x, posizionerimbalzo.x+(posizionerimbalzo.x-posizionepl0.x)/3+1, Time.deltaTime * 0.5f);
-			Vector3 temp8 = myTransform.position;
-			temp8.x = interpolated8;
-			myTransform.position = temp8;
-			float interpolated8z = Mathf.Lerp (myTransform.position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
-			Vector3 temp8z = myTransform.position;
-			temp8z.z = interpolated8z;
-			myTransform.position = temp8z;}
+			Vector3 position = myTransform.position;
+			position.x = Mathf.Lerp (position.x, posizionerimbalzo.x+(posizionerimbalzo.x-posizionepl0.x)/3+1, Time.deltaTime * 0.5f);
+			position.z = Mathf.Lerp (position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
+			myTransform.position = position;}
 		
 		if (Joystick1.pressed == true) 
 		{
